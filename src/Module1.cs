@@ -5,6 +5,7 @@ namespace SKYWriteSongApp
     using System.Data.OleDb;
     using System.Windows.Forms;
     using SKYWriteSong;
+    using SKYWriteSongApp.Clas;
 
     public static class Module1
     {

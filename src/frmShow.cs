@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Threading;
 
 using SKYWriteSong;
+using SKYWriteSongApp.Clas;
 using System.IO;
 
 
