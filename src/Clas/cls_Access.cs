@@ -17,6 +17,7 @@ namespace SKYWriteSongApp.Clas
         /// 完整数据库的字段：每个歌头字段一列，列名即字段名
         /// </summary>
         private static readonly FieldInfo[] songFields = typeof(SongHead).GetFields();
+        private static readonly string[] fullColumns = Array.ConvertAll(songFields, field => field.Name);
 
         /// <summary>
         /// 标准数据库的字段，数据库设置窗口按这些列读取歌曲库
@@ -72,12 +73,7 @@ namespace SKYWriteSongApp.Clas
         /// </summary>
         public bool CreateTable(string tableName)
         {
-            string[] columns = new string[songFields.Length];
-            for (int i = 0; i < songFields.Length; i++)
-            {
-                columns[i] = songFields[i].Name;
-            }
-            if (!CreateTextTable(tableName, columns))
+            if (!CreateTextTable(tableName, fullColumns))
             {
                 return false;
             }
@@ -157,7 +153,7 @@ namespace SKYWriteSongApp.Clas
         /// </summary>
         private bool AddSongs(string table, bool standard, IEnumerable songHeads)
         {
-            string[] columns = standard ? standardColumns : Array.ConvertAll(songFields, field => field.Name);
+            string[] columns = standard ? standardColumns : fullColumns;
             string sql = "INSERT INTO [" + table + "] ([" + String.Join("], [", columns) + "]) VALUES (" + String.Join(", ", Array.ConvertAll(columns, column => "?")) + ")";
             try
             {
