@@ -20,6 +20,10 @@ namespace SKYWriteSongApp
 
         private delegate void SetTextCallback(string text);
         private string search = "";
+        /// <summary>
+        /// 正在运行的更新线程
+        /// </summary>
+        private Thread updateThread;
 
         /// <summary>
         /// 打开文件对话框选择数据库路径
@@ -72,6 +76,11 @@ namespace SKYWriteSongApp
         /// <param name="e"></param>
         private void BtnOK_Click(object sender, EventArgs e)
         {
+            // 上一次更新还没有完成
+            if (updateThread != null && updateThread.IsAlive)
+            {
+                return;
+            }
 
             ProgressBar1.Visible = true;
             labMsg.Visible = true;
@@ -79,6 +88,7 @@ namespace SKYWriteSongApp
             // UpdateDBThread closes the form when it finishes, whether UpdateDB succeeded or
             // returned early.
             Thread mythead = new Thread(new ThreadStart(this.UpdateDBThread));
+            updateThread = mythead;
             mythead.Start();
         }
 
@@ -91,12 +101,39 @@ namespace SKYWriteSongApp
             {
                 SetTextCallback d = new SetTextCallback(SetText);
                 // Invoke is synchronous, so the worker waits until the label has actually changed.
-                this.Invoke(d, new object[] { text });
+                InvokeIfOpen(d, text);
             }
             else
             {
                 this.labMsg.Text = text;
             }
+        }
+
+        /// <summary>
+        /// 在界面线程执行；窗口已经关闭时不再执行
+        /// </summary>
+        private void InvokeIfOpen(Delegate method, string text)
+        {
+            try
+            {
+                this.Invoke(method, new object[] { text });
+            }
+            catch (InvalidOperationException) when (!this.IsHandleCreated)
+            {
+                // 取消关闭窗口以后，更新线程继续做完，不再显示
+            }
+        }
+
+        /// <summary>
+        /// 在界面线程读取控件的值
+        /// </summary>
+        private T GetValue<T>(Func<T> read)
+        {
+            if (this.InvokeRequired)
+            {
+                return (T)this.Invoke(read);
+            }
+            return read();
         }
 
         /// <summary>
@@ -111,7 +148,7 @@ namespace SKYWriteSongApp
             if (this.totalSongLab.InvokeRequired)
             {
                 SetTextCallback d = new SetTextCallback(SetTotalSongLabText);
-                this.Invoke(d, new object[] { text });
+                InvokeIfOpen(d, text);
             }
             else
             {
@@ -131,7 +168,7 @@ namespace SKYWriteSongApp
             if (this.GoldSongLab.InvokeRequired)
             {
                 SetTextCallback d = new SetTextCallback(SetGoldSongLabbText);
-                this.Invoke(d, new object[] { text });
+                InvokeIfOpen(d, text);
             }
             else
             {
@@ -151,7 +188,7 @@ namespace SKYWriteSongApp
             if (this.ProgressBar1.InvokeRequired)
             {
                 SetTextCallback d = new SetTextCallback(SetProgressBarVisi);
-                this.Invoke(d, new object[] { text });
+                InvokeIfOpen(d, text);
             }
             else
             {
@@ -173,7 +210,7 @@ namespace SKYWriteSongApp
             if (this.NuMatchDisplay.InvokeRequired)
             {
                 SetTextCallback d = new SetTextCallback(SetNuMatchSong);
-                this.Invoke(d, new object[] { text });
+                InvokeIfOpen(d, text);
             }
             else
             {
@@ -193,7 +230,7 @@ namespace SKYWriteSongApp
             if (this.NuMatchDisplay.InvokeRequired)
             {
                 SetTextCallback d = new SetTextCallback(SetCloseWindows);
-                this.Invoke(d, new object[] { text });
+                InvokeIfOpen(d, text);
             }
             else
             {
@@ -227,31 +264,32 @@ namespace SKYWriteSongApp
             string path = Application.StartupPath + "\\GlodIdError.txt";
             bool blRfesh = false;
             // This runs on a worker thread, so every label change goes through the Set* helpers,
-            // which marshal to the UI thread.
+            // and every box is read through GetValue; both marshal to the UI thread.
             SetTotalSongLabText("");
 
             //检查ACCESS数据库是否存在
-            if (String.IsNullOrEmpty(txtPath.Text))
+            if (String.IsNullOrEmpty(GetValue(() => txtPath.Text)))
             {
                 MessageBox.Show("ACCESS数据库不能为空！");
                 Module1.logs.WriteMsg("UpdateDB ACCESS数据库不能为空！");
+                SetProgressBarVisi("");
                 return;
             }
 
-            Module1.sPath = txtPath.Text;
+            Module1.sPath = GetValue(() => txtPath.Text);
  
-            Module1.sPwd = txtaccPWD.Text;
-            Module1.sUser = txtAccUser.Text;
+            Module1.sPwd = GetValue(() => txtaccPWD.Text);
+            Module1.sUser = GetValue(() => txtAccUser.Text);
             // An empty table box keeps the previous Module1.sTable rather than clearing it.
-            if (String.IsNullOrEmpty(txtAccTable.Text) == false)
+            if (String.IsNullOrEmpty(GetValue(() => txtAccTable.Text)) == false)
             {
-                Module1.sTable = txtAccTable.Text;
+                Module1.sTable = GetValue(() => txtAccTable.Text);
             }
             // When the national list box is unchecked, the country path is stored as empty, and
             // the mismatch display further down is skipped.
-            if (CheckBox1.Checked)
+            if (GetValue(() => CheckBox1.Checked))
             {
-                Module1.sCountry = txtCountry.Text;
+                Module1.sCountry = GetValue(() => txtCountry.Text);
             }
             else
             {
@@ -264,10 +302,10 @@ namespace SKYWriteSongApp
             // A change to either the national list or the correction file marks the cache for
             // rebuilding. A successful init below sets the same flag, so the rebuild runs on every
             // successful pass anyway.
-            if (Module1.cls.GuidIdPath != Module1.sCountry || correctSongPath.Text != Module1.sCorrectSongPath)
+            if (Module1.cls.GuidIdPath != Module1.sCountry || GetValue(() => correctSongPath.Text) != Module1.sCorrectSongPath)
             {
                 Module1.cls.GuidIdPath = Module1.sCountry;
-                Module1.sCorrectSongPath = correctSongPath.Text;
+                Module1.sCorrectSongPath = GetValue(() => correctSongPath.Text);
                 blRfesh = true;
             }
 
@@ -281,7 +319,7 @@ namespace SKYWriteSongApp
             {
                 // A return of 2 means duplicate song IDs, and any other value above 1 is an error
                 // described by Module1.cls.Message. Values 0 and 1 fall through as success.
-                int reValue = Module1.cls.InitDBNotUpdate(Module1.sPath, Module1.sTable, Module1.sCountry, correctSongPath.Text);
+                int reValue = Module1.cls.InitDBNotUpdate(Module1.sPath, Module1.sTable, Module1.sCountry, GetValue(() => correctSongPath.Text));
 
                 if (reValue == 2)
                 {
@@ -307,14 +345,19 @@ namespace SKYWriteSongApp
             {
                 MessageBox.Show(@"出错！原因：" + reErr.Message);
                 Module1.logs.WriteMsg(Module1.sPath + " " + Module1.sTable + @"InitDB出错！原因：" + reErr.Message);
+                SetProgressBarVisi("");
                 return;
             }
 
             // UpdateBD writes GlodIdError.txt, so it has to finish before SetNuMatchSong reads
-            // that file.
+            // that file. When it fails, it has shown why, and nothing after it runs.
             if (blRfesh)
             {
-                UpdateBD(Module1.cls.DT);
+                if (!UpdateBD(Module1.cls.DT))
+                {
+                    SetProgressBarVisi("");
+                    return;
+                }
                 Module1.cls.IsInitBD = true;
             }
 
@@ -697,12 +740,19 @@ namespace SKYWriteSongApp
         /// <param name="e"></param>
         private void button3_Click(object sender, EventArgs e)
         {
+            // 上一次更新还没有完成
+            if (updateThread != null && updateThread.IsAlive)
+            {
+                return;
+            }
+
             ProgressBar1.Visible = true;
             labMsg.Visible = true;
 
             // Unlike BtnOK, this path does not close the form afterwards, so the refreshed grid
             // stays visible.
             Thread mythread = new Thread(new ThreadStart(UpdateDB));
+            updateThread = mythread;
             mythread.Start();
         }
 
