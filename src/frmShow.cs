@@ -146,6 +146,46 @@ namespace SKYWriteSongApp
 
         #region 委托
 
+        /// <summary>
+        /// 在界面线程执行；窗口已经关闭时不再执行
+        /// </summary>
+        private void InvokeIfOpen(MethodInvoker method)
+        {
+            if (!this.InvokeRequired)
+            {
+                method();
+                return;
+            }
+            try
+            {
+                this.Invoke(method);
+            }
+            catch (InvalidOperationException) when (!this.IsHandleCreated)
+            {
+                // 关闭窗口以后，导出线程继续做完，不再显示
+            }
+        }
+
+        /// <summary>
+        /// 显示导出信息
+        /// </summary>
+        private void SetText(string text)
+        {
+            InvokeIfOpen(delegate { labMsg.Text = text; });
+        }
+
+        /// <summary>
+        /// 隐藏进度条和提示信息
+        /// </summary>
+        private void SetProgressBarVisi()
+        {
+            InvokeIfOpen(delegate
+            {
+                ProgressBar1.Visible = false;
+                labMsg.Visible = false;
+            });
+        }
+
         #endregion
 
         #region 私有函数
@@ -233,8 +273,15 @@ namespace SKYWriteSongApp
         {
             SongHead song = new SongHead();
             Star star = new Star();
+            this.msg = null;
             song = GetHead();
             star = GetStar();
+            // 文件大小不是数字
+            if (this.msg != null)
+            {
+                MessageBox.Show(@"出错！原因：" + this.msg);
+                return;
+            }
             // The header is written to the path shown in txtPath, which the user may also type by
             // hand. On failure, the reason is read from cls.Message.
             if (cls.WriteFile(txtPath.Text, song, star, true))
@@ -292,6 +339,9 @@ namespace SKYWriteSongApp
             // bytes go into lengBit so that GetHead can rebuild the exact byte count. For example,
             // 1,050,000 bytes gives Kbyte 1025 (1025 × 1024 = 1,049,600), lengBit 400 and the text
             // "1,025".
+            this.FileLeng.Text = "";
+            this.FileLeng.Modified = false;
+            this.lengBit = 0;
             if (song.FileLeng != null && song.FileLeng != "")
             {
                 try
@@ -307,7 +357,7 @@ namespace SKYWriteSongApp
                 catch (Exception ex)
                 {
                     // If the size cannot be parsed, the message is kept in msg and the size box
-                    // keeps whatever it showed before.
+                    // stays empty.
                     this.msg = ex.Message;
                 }
 
@@ -378,10 +428,10 @@ namespace SKYWriteSongApp
                 try
                 {
                     // This reverses ShowHead. "1,025" becomes 1025 × 1024 + 400 = 1,050,000. Only
-                    // commas are removed before parsing. lengBit is the remainder from the file
-                    // shown last, so it is added even after the kilobyte value has been edited. If
-                    // parsing fails, song.FileLeng is left unset.
-                    song.FileLeng = (long.Parse(FileLeng.Text.Replace(",", "")) * 1024 + this.lengBit).ToString();
+                    // commas are removed before parsing. lengBit, the remainder from the file
+                    // shown last, is added only while the box holds the value ShowHead put there.
+                    // If parsing fails, msg holds the reason and writeSong writes nothing.
+                    song.FileLeng = (long.Parse(FileLeng.Text.Replace(",", "")) * 1024 + (FileLeng.Modified ? 0 : this.lengBit)).ToString();
                 }
                 catch (Exception ex)
                 {
@@ -432,7 +482,7 @@ namespace SKYWriteSongApp
                 //非法数据剔除
                 if (Module1.bCheck)
                 {
-                    if ((!fileName.StartsWith("0") || (!fileName.StartsWith("9"))))
+                    if ((!fileName.StartsWith("0") && (!fileName.StartsWith("9"))))
                     {
                         // The header is read through the shared Module1.cls instance.
                         song = Module1.cls.ReadFile(filePath);
@@ -448,7 +498,7 @@ namespace SKYWriteSongApp
                 {
                     songList.Add(song);
                     //在任务列表中显示记录
-                    labMsg.Text = "歌头文件正在导入缓存：" + filePath;
+                    SetText("歌头文件正在导入缓存：" + filePath);
                 }
 
 
@@ -462,25 +512,21 @@ namespace SKYWriteSongApp
         /// </summary>
         private void ExportAccessByList()
         {
-            // The export runs on a worker thread created in Export or StandardExport, and it
-            // writes to labMsg, ProgressBar1 and message boxes directly. Turning this check off
-            // stops the debugger from raising InvalidOperationException on those cross-thread
-            // control accesses.
-            CheckForIllegalCrossThreadCalls = false;
-
+            // The export runs on a worker thread created in Export, so labMsg and ProgressBar1
+            // are changed through SetText and SetProgressBarVisi, on the UI thread.
 
             string saveFilePath = this.saveAccessPath;
             cls_Access access = new cls_Access(saveFilePath);//构建一个数据库，并写入数据
 
             ArrayList songHeads = new ArrayList(); //创建非列表类，参考http://msdn.microsoft.com/zh-cn/library/system.collections.arraylist(v=vs.110).aspx
-            string path = ComboBox1.Text; //硬盘路径
+            string path = this.exportDisk; //硬盘路径
 
             //创建Access数据库，并且创歌曲表
             if (access.CreateDatabase(saveFilePath) &&
                 access.CreateTable("90005"))
             {
 
-                labMsg.Text = "正在导出数据...";
+                SetText("正在导出数据...");
 
                 // An empty disk choice means every fixed local disk is exported into the same
                 // database file, one disk at a time, with one message per disk.
@@ -488,7 +534,7 @@ namespace SKYWriteSongApp
                 {
                     //导出指定硬盘
                     songHeads = GetSongHeads(path);
-                    labMsg.Text = path + "缓存正在写入数据库...";
+                    SetText(path + "缓存正在写入数据库...");
                     if (!access.AddByList(songHeads))
                     {
                         MessageBox.Show(path + "导出失败!原因：" + access.msg);
@@ -514,7 +560,7 @@ namespace SKYWriteSongApp
                             // receives only that disk's headers.
                             songHeads.Clear();
                             songHeads = GetSongHeads(drive.Name);
-                            labMsg.Text = drive.Name + "缓存正在写入数据库...";
+                            SetText(drive.Name + "缓存正在写入数据库...");
                             // A failure on one disk is reported and the loop goes on to the next
                             // disk.
                             if (!access.AddByList(songHeads))
@@ -540,13 +586,11 @@ namespace SKYWriteSongApp
                 // because the early return skips the hiding at the end.
                 MessageBox.Show(saveFilePath + "创建失败!原因：" + access.Message);
                 Module1.logs.WriteMsg(saveFilePath + "创建失败!原因：" + access.Message);
-                ProgressBar1.Visible = false;
-                labMsg.Visible = false;
+                SetProgressBarVisi();
                 return;
             }
 
-            this.ProgressBar1.Visible = false;
-            this.labMsg.Visible = false;
+            SetProgressBarVisi();
         }
 
         /// <summary>
@@ -554,24 +598,20 @@ namespace SKYWriteSongApp
         /// </summary>
         private void ExportAccess()
         {
-            // Same reason as in ExportAccessByList: this body touches form controls from outside
-            // the UI thread.
-            CheckForIllegalCrossThreadCalls = false;
-
             string saveFilePath = this.saveAccessPath;
             cls_Access access = new cls_Access(saveFilePath);//构建一个数据库，并写入数据
             // Module1.bCheck is passed on so that the database side applies the same filter switch
             // that GetSongHeads uses.
             access.IsNotWrite = Module1.bCheck;
 
-            string path = ComboBox1.Text;
+            string path = this.exportDisk;
 
             //创建Access数据库，并且创歌曲表
             if (access.CreateDatabase(saveFilePath) &&
                 access.CreateTable("90005"))
             {
 
-                labMsg.Text = "正在导出数据...";
+                SetText("正在导出数据...");
                 //硬盘处理
                 if (path != "")
                 {
@@ -618,13 +658,11 @@ namespace SKYWriteSongApp
             {
                 MessageBox.Show(saveFilePath + "创建失败!原因：" + access.Message);
                 Module1.logs.WriteMsg(saveFilePath + "创建失败!原因：" + access.Message);
-                ProgressBar1.Visible = false;
-                labMsg.Visible = false;
+                SetProgressBarVisi();
                 return;
             }
 
-            this.ProgressBar1.Visible = false;
-            this.labMsg.Visible = false;
+            SetProgressBarVisi();
         }
 
         /// <summary>
@@ -632,19 +670,16 @@ namespace SKYWriteSongApp
         /// </summary>
         private void StandardExportAccessByList()
         {
-            // Runs on the thread started by StandardExport and updates form controls from there.
-            CheckForIllegalCrossThreadCalls = false;
-
             string saveFilePath = this.saveAccessPath;
             cls_Access access = new cls_Access(saveFilePath);//构建一个数据库，并写入数据
             access.IsNotWrite = Module1.bCheck;
 
-            string path = ComboBox1.Text;
+            string path = this.exportDisk;
 
             //创建Access数据库，并且创歌曲表
             if (access.CreateDatabase(saveFilePath) && access.CreateStandardTable("90005"))
             {
-                labMsg.Text = "正在导出数据...";
+                SetText("正在导出数据...");
                 if (path != "")
                 {
                     if (!access.AddStandardByFile(path))
@@ -687,13 +722,11 @@ namespace SKYWriteSongApp
             {
                 MessageBox.Show(saveFilePath + "创建失败!原因：" + access.Message);
                 Module1.logs.WriteMsg(saveFilePath + "创建失败!原因：" + access.Message);
-                ProgressBar1.Visible = false;
-                labMsg.Visible = false;
+                SetProgressBarVisi();
                 return;
             }
 
-            this.ProgressBar1.Visible = false;
-            this.labMsg.Visible = false;
+            SetProgressBarVisi();
         }
 
         /// <summary>
@@ -704,7 +737,7 @@ namespace SKYWriteSongApp
             // Thread必须为无参数方法.参考：http://msdn.microsoft.com/zh-cn/library/system.threading.thread(v=vs.110).aspx
             Thread th = new Thread(ExportAccessByList);
             // ThreadStart needs a method with no parameters, so the target path and disk are read
-            // from saveAccessPath and ComboBox1 inside the worker. The thread is not joined:
+            // from saveAccessPath and exportDisk inside the worker. The thread is not joined:
             // button1_Click returns at once while the export is still running.
             th.Start();
         }
@@ -773,6 +806,7 @@ namespace SKYWriteSongApp
                 // This must be set before Export runs, because the worker thread has no other way
                 // to receive the file name.
                 saveAccessPath = dialog.FileName;
+                exportDisk = ComboBox1.Text;
                 ProgressBar1.Visible = true;
                 labMsg.Visible = true;
                 Export();
@@ -792,6 +826,7 @@ namespace SKYWriteSongApp
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 saveAccessPath = dialog.FileName;
+                exportDisk = ComboBox1.Text;
                 ProgressBar1.Visible = true;
                 labMsg.Visible = true;
                 this.StandardExport();
@@ -1896,5 +1931,11 @@ namespace SKYWriteSongApp
         /// This is set by the export buttons and read by the export methods on the worker thread.
         /// </summary>
         private string saveAccessPath;
+
+        /// <summary>
+        /// The disk chosen in ComboBox1 when the export button was pressed, set and read like
+        /// saveAccessPath.
+        /// </summary>
+        private string exportDisk;
     }
 }
