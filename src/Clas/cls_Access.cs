@@ -29,7 +29,7 @@ namespace SKYWriteSongApp.Clas
         private string standardTableName = "";
 
         /// <summary>
-        /// 为true时，没有歌曲编号的歌头不写入数据库
+        /// 为true时，以0或9开头的文件（与frmShow.GetSongHeads相同的非法数据剔除）和没有歌曲编号的歌头不写入数据库
         /// </summary>
         public bool IsNotWrite = false;
         /// <summary>
@@ -137,13 +137,18 @@ namespace SKYWriteSongApp.Clas
         }
 
         /// <summary>
-        /// 每个文件读一次歌头，工作线程使用自己的cls_Song
+        /// 每个文件读一次歌头，工作线程使用自己的cls_Song；IsNotWrite为true时跳过以0或9开头的文件
         /// </summary>
         private IEnumerable ReadSongHeads(string folder)
         {
             cls_Song cls = Module1.CreateCLS();
             foreach (string file in Directory.GetFiles(folder, "*.mpg"))
             {
+                string name = Path.GetFileName(file);
+                if (IsNotWrite && (name.StartsWith("0") || name.StartsWith("9")))
+                {
+                    continue;
+                }
                 yield return cls.ReadFile(file);
             }
         }

@@ -16,13 +16,13 @@ namespace SKYWriteSongApp.Tests
         /// </summary>
         private static void MakeDisk(TestFiles files)
         {
-            files.MakeSong("0001.mpg");
-            files.MakeSong("0002.mpg");
-            files.MakeSong("0003.mpg");
-            SongHead second = TestFiles.Head("0002", "朋友", "周华健VS齐豫");
-            second.UNCPATH = @"\\server\songs\0002.mpg";
-            Assert.True(Module1.cls.WriteFile(files.PathOf("0001.mpg"), TestFiles.Head("0001", "童年", "罗大佑"), NoStar, true));
-            Assert.True(Module1.cls.WriteFile(files.PathOf("0002.mpg"), second, NoStar, true));
+            files.MakeSong("1001.mpg");
+            files.MakeSong("1002.mpg");
+            files.MakeSong("1003.mpg");
+            SongHead second = TestFiles.Head("1002", "朋友", "周华健VS齐豫");
+            second.UNCPATH = @"\\server\songs\1002.mpg";
+            Assert.True(Module1.cls.WriteFile(files.PathOf("1001.mpg"), TestFiles.Head("1001", "童年", "罗大佑"), NoStar, true));
+            Assert.True(Module1.cls.WriteFile(files.PathOf("1002.mpg"), second, NoStar, true));
         }
 
         [Fact]
@@ -53,8 +53,8 @@ namespace SKYWriteSongApp.Tests
                 Assert.Equal(2, table.Rows.Count);
                 Assert.Equal("童年", table.Rows[0]["SingName"]);
                 Assert.Equal("罗大佑", table.Rows[0]["Singer"]);
-                Assert.Equal("G0002", table.Rows[1]["GlodID"]);
-                Assert.Equal(@"\\server\songs\0002.mpg", table.Rows[1]["UNCPATH"]);
+                Assert.Equal("G1002", table.Rows[1]["GlodID"]);
+                Assert.Equal(@"\\server\songs\1002.mpg", table.Rows[1]["UNCPATH"]);
                 Assert.Equal("5000", table.Rows[1]["FileLeng"]);
             }
         }
@@ -75,16 +75,19 @@ namespace SKYWriteSongApp.Tests
                 Assert.Equal(0, cls.InitDBNotUpdate(database, "90005", "", ""));
                 DataRow[] rows = cls.DT.Select("", "ID");
                 Assert.Equal(2, rows.Length);
-                Assert.Equal(new object[] { "0002", "朋友", "周华健VS齐豫", "G0002", "国语", "1" }, rows[1].ItemArray);
+                Assert.Equal(new object[] { "1002", "朋友", "周华健VS齐豫", "G1002", "国语", "1" }, rows[1].ItemArray);
             }
         }
 
         [Fact]
-        public void IsNotWriteDecidesOnFilesWithoutHeaderAndFailuresGiveTheirReason()
+        public void IsNotWriteDecidesOnIllegalFilesAndFailuresGiveTheirReason()
         {
             using (TestFiles files = new TestFiles())
             {
                 MakeDisk(files);
+                // A file whose name begins with 9 is illegal data, left out while the switch is on.
+                files.MakeSong("9004.mpg");
+                Assert.True(Module1.cls.WriteFile(files.PathOf("9004.mpg"), TestFiles.Head("9004", "广告", "无"), NoStar, true));
                 string database = files.PathOf("full.mdb");
                 cls_Access access = new cls_Access(database);
                 Assert.True(access.CreateDatabase(database) && access.CreateTable("90005"), access.Message);
@@ -95,6 +98,7 @@ namespace SKYWriteSongApp.Tests
                 access.IsNotWrite = false;
                 Assert.True(access.AddByFile(files.Folder), access.msg);
                 Assert.Equal(1, TestFiles.Query(database, "SELECT * FROM [90005] WHERE [ID] IS NULL").Rows.Count);
+                Assert.Equal(1, TestFiles.Query(database, "SELECT * FROM [90005] WHERE [ID] = '9004'").Rows.Count);
 
                 Assert.False(access.AddByFile(files.PathOf("no such disk")));
                 Assert.Contains("no such disk", access.msg);
