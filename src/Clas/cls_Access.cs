@@ -57,7 +57,7 @@ namespace SKYWriteSongApp.Clas
                 {
                     File.Delete(path);
                 }
-                new ADOX.Catalog().Create(ConnectionString(path));
+                new ADOX.Catalog().Create(cls_Song.ConnectionString(path));
                 savePath = path;
                 return true;
             }
@@ -122,7 +122,7 @@ namespace SKYWriteSongApp.Clas
         {
             try
             {
-                using (OleDbConnection conn = new OleDbConnection(ConnectionString(savePath)))
+                using (OleDbConnection conn = new OleDbConnection(cls_Song.ConnectionString(savePath)))
                 {
                     conn.Open();
                     new OleDbCommand("CREATE TABLE [" + name + "] ([" + String.Join("] TEXT(255), [", columns) + "] TEXT(255))", conn).ExecuteNonQuery();
@@ -162,7 +162,7 @@ namespace SKYWriteSongApp.Clas
             string sql = "INSERT INTO [" + table + "] ([" + String.Join("], [", columns) + "]) VALUES (" + String.Join(", ", Array.ConvertAll(columns, column => "?")) + ")";
             try
             {
-                using (OleDbConnection conn = new OleDbConnection(ConnectionString(savePath)))
+                using (OleDbConnection conn = new OleDbConnection(cls_Song.ConnectionString(savePath)))
                 {
                     conn.Open();
                     using (OleDbTransaction tran = conn.BeginTransaction())
@@ -203,11 +203,6 @@ namespace SKYWriteSongApp.Clas
         private static string[] StandardValues(SongHead song)
         {
             return new string[] { song.ID, song.SingName, song.Singer, song.GlodID, song.Language, song.MtvOrVcd };
-        }
-
-        private static string ConnectionString(string path)
-        {
-            return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path;
         }
     }
 }

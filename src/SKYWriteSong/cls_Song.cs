@@ -337,7 +337,10 @@ namespace SKYWriteSong
             }
         }
 
-        private static string ConnectionString(string path)
+        /// <summary>
+        /// Access数据库的连接字符串，导出（cls_Access）也用它
+        /// </summary>
+        internal static string ConnectionString(string path)
         {
             return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path;
         }
