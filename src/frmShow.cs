@@ -78,27 +78,20 @@ namespace SKYWriteSongApp
 
         private void ComboBox1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string sp = null;
-            string[] s = null;
-            string mm = null;
-
             TVSong.Nodes.Clear();
-            sp = ComboBox1.Text;
 
             // Only the root of the selected disk is listed, with no subfolders. The full path is
             // used as the node text, and TVSong_DoubleClick reads it back from there.
-            s = System.IO.Directory.GetFiles(sp, "*.mpg");
-            foreach (string c in s)
+            foreach (string file in System.IO.Directory.GetFiles(ComboBox1.Text, "*.mpg"))
             {
-                mm = c;
-                TVSong.Nodes.Add(mm);
+                TVSong.Nodes.Add(file);
             }
 
         }
 
         private void TVSong_DoubleClick(object sender, EventArgs e)
         {
-            if ((TVSong.SelectedNode == null))
+            if (TVSong.SelectedNode == null)
             {
                 MessageBox.Show("请您选择其中的歌曲文件！");
                 return;
@@ -109,7 +102,7 @@ namespace SKYWriteSongApp
             Star star = default(Star);
             // On failure, cls.Message holds the reason. cls is the shared Module1.cls, so Message
             // is whatever its last call left.
-            if (!cls.ReadFileToSongStar((txtPath.Text), ref song, ref star))
+            if (!cls.ReadFileToSongStar(txtPath.Text, ref song, ref star))
             {
                 MessageBox.Show(cls.Message);
                 return;
@@ -121,12 +114,9 @@ namespace SKYWriteSongApp
 
         private void Btn_Click(object sender, EventArgs e)
         {
-            string name = null;
-
             // Dispatch is by the control's Name string. Renaming btnCancel, btnpath or BtnUpdate
             // in the designer silently stops its case from matching.
-            name = ((Button)sender).Name;
-            switch (name)
+            switch (((Button)sender).Name)
             {
                 case "btnCancel":
                     this.Close();
@@ -195,13 +185,10 @@ namespace SKYWriteSongApp
         /// </summary>
         private void InitCombox()
         {
-            DriveInfo[] drives = null;
-            DriveInfo drive = null;
-            drives = System.IO.DriveInfo.GetDrives();
+            DriveInfo[] drives = System.IO.DriveInfo.GetDrives();
 
-            foreach (DriveInfo d in drives)
+            foreach (DriveInfo drive in drives)
             {
-                drive = d;
                 //只显示本地硬盘
                 if (drive.DriveType == DriveType.Fixed)
                 {
@@ -271,11 +258,9 @@ namespace SKYWriteSongApp
         /// </summary>
         private void writeSong()
         {
-            SongHead song = new SongHead();
-            Star star = new Star();
             this.msg = null;
-            song = GetHead();
-            star = GetStar();
+            SongHead song = GetHead();
+            Star star = GetStar();
             // 文件大小不是数字
             if (this.msg != null)
             {
@@ -468,9 +453,8 @@ namespace SKYWriteSongApp
             ArrayList songList = new ArrayList();
 
 
-            foreach (string i in Directory.GetFiles(path, "*.mpg"))
+            foreach (string filePath in Directory.GetFiles(path, "*.mpg"))
             {
-                string filePath = i;
                 // Keeps the path minus its first three characters and its last four. For
                 // "D:\0123.mpg" that gives "0123". Any path shorter than seven characters makes
                 // Substring throw.
@@ -548,12 +532,9 @@ namespace SKYWriteSongApp
                 }
                 else
                 {
-                    DriveInfo[] drives = null;
-                    DriveInfo drive = null;
-                    drives = System.IO.DriveInfo.GetDrives();
-                    foreach (DriveInfo d in drives)
+                    DriveInfo[] drives = System.IO.DriveInfo.GetDrives();
+                    foreach (DriveInfo drive in drives)
                     {
-                        drive = d;
                         if (drive.DriveType == DriveType.Fixed)
                         {
                             // The list is rebuilt for each disk, so each call to AddByList
@@ -628,13 +609,10 @@ namespace SKYWriteSongApp
                 }
                 else
                 {
-                    DriveInfo[] drives = null;
-                    DriveInfo drive = null;
                     //没有指定分区的处理，默认本地硬盘所有
-                    drives = System.IO.DriveInfo.GetDrives();
-                    foreach (DriveInfo d in drives)
+                    DriveInfo[] drives = System.IO.DriveInfo.GetDrives();
+                    foreach (DriveInfo drive in drives)
                     {
-                        drive = d;
                         if (drive.DriveType == DriveType.Fixed)
                         {
                             if (!access.AddByFile(drive.Name))
@@ -695,12 +673,9 @@ namespace SKYWriteSongApp
                 }
                 else
                 {
-                    DriveInfo[] drives = null;
-                    DriveInfo drive = null;
-                    drives = System.IO.DriveInfo.GetDrives();
-                    foreach (DriveInfo d in drives)
+                    DriveInfo[] drives = System.IO.DriveInfo.GetDrives();
+                    foreach (DriveInfo drive in drives)
                     {
-                        drive = d;
                         if (drive.DriveType == DriveType.Fixed)
                         {
                             if (!access.AddStandardByFile(drive.Name))
