@@ -87,9 +87,8 @@ namespace SKYWriteSongApp
 
             // UpdateDBThread closes the form when it finishes, whether UpdateDB succeeded or
             // returned early.
-            Thread mythead = new Thread(new ThreadStart(this.UpdateDBThread));
-            updateThread = mythead;
-            mythead.Start();
+            updateThread = new Thread(new ThreadStart(this.UpdateDBThread));
+            updateThread.Start();
         }
 
         private void SetText(string text)
@@ -607,8 +606,7 @@ namespace SKYWriteSongApp
         private string LanguageChange(string language)
         {
             string code = "";
-            string lan = language.ToLower();
-            switch (lan)
+            switch (language.ToLower())
             {
                 case @"mandarin":
                     code = @"国语";
@@ -648,8 +646,7 @@ namespace SKYWriteSongApp
         /// </summary>
         private string MtvOrVcdChange(string mtv)
         {
-            string code = "";
-            code = mtv.Replace("0", "");
+            string code = mtv.Replace("0", "");
             code = code.Replace("1", "");
             return code;
 
@@ -751,9 +748,8 @@ namespace SKYWriteSongApp
 
             // Unlike BtnOK, this path does not close the form afterwards, so the refreshed grid
             // stays visible.
-            Thread mythread = new Thread(new ThreadStart(UpdateDB));
-            updateThread = mythread;
-            mythread.Start();
+            updateThread = new Thread(new ThreadStart(UpdateDB));
+            updateThread.Start();
         }
 
         /// <summary>
@@ -780,7 +776,6 @@ namespace SKYWriteSongApp
         /// <param name="e"></param>
         private void button4_Click(object sender, EventArgs e)
         {
-            Button button = (Button)sender;
             int index = 0;
             //初始化DataGridView
             if (NuMatchDisplay ==null)   return;
