@@ -14,7 +14,7 @@ namespace SKYWriteSongApp
         public static string sCorrectSongPath = "";
         public static string sCountry = "";
         public static string sDataBase;
-        public static string sPath = (Application.StartupPath + @"\songbook.mdb");
+        public static string sPath = Application.StartupPath + @"\songbook.mdb";
         /// <summary>
         /// Static fields initialize in textual order, so sPath must stay declared above this line;
         /// moving it below would pass null to cls_Song.
@@ -24,9 +24,9 @@ namespace SKYWriteSongApp
         public static string sServer;
         public static string sTable = "90005";
         public static string sUser = "";
-        public static string songDatePath = (Application.StartupPath + @"\SongDate.txt");
-        public static string songGuidIDPath = (Application.StartupPath + @"\total_song.txt");
-        public static string wordPath = (Application.StartupPath + @"\Word.db");
+        public static string songDatePath = Application.StartupPath + @"\SongDate.txt";
+        public static string songGuidIDPath = Application.StartupPath + @"\total_song.txt";
+        public static string wordPath = Application.StartupPath + @"\Word.db";
 
         public static cls_Song CreateCLS()
         {
