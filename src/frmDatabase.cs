@@ -263,11 +263,12 @@ namespace SKYWriteSongApp
             string path = Application.StartupPath + "\\GlodIdError.txt";
             bool blRfesh = false;
             // This runs on a worker thread, so every label change goes through the Set* helpers,
-            // and every box is read through GetValue; both marshal to the UI thread.
+            // and every box is read once through GetValue; both marshal to the UI thread.
             SetTotalSongLabText("");
 
             //检查ACCESS数据库是否存在
-            if (String.IsNullOrEmpty(GetValue(() => txtPath.Text)))
+            string accessPath = GetValue(() => txtPath.Text);
+            if (String.IsNullOrEmpty(accessPath))
             {
                 MessageBox.Show("ACCESS数据库不能为空！");
                 Module1.logs.WriteMsg("UpdateDB ACCESS数据库不能为空！");
@@ -275,14 +276,15 @@ namespace SKYWriteSongApp
                 return;
             }
 
-            Module1.sPath = GetValue(() => txtPath.Text);
+            Module1.sPath = accessPath;
  
             Module1.sPwd = GetValue(() => txtaccPWD.Text);
             Module1.sUser = GetValue(() => txtAccUser.Text);
             // An empty table box keeps the previous Module1.sTable rather than clearing it.
-            if (String.IsNullOrEmpty(GetValue(() => txtAccTable.Text)) == false)
+            string table = GetValue(() => txtAccTable.Text);
+            if (String.IsNullOrEmpty(table) == false)
             {
-                Module1.sTable = GetValue(() => txtAccTable.Text);
+                Module1.sTable = table;
             }
             // When the national list box is unchecked, the country path is stored as empty, and
             // the mismatch display further down is skipped.
@@ -301,10 +303,11 @@ namespace SKYWriteSongApp
             // A change to either the national list or the correction file marks the cache for
             // rebuilding. A successful init below sets the same flag, so the rebuild runs on every
             // successful pass anyway.
-            if (Module1.cls.GuidIdPath != Module1.sCountry || GetValue(() => correctSongPath.Text) != Module1.sCorrectSongPath)
+            string correctPath = GetValue(() => correctSongPath.Text);
+            if (Module1.cls.GuidIdPath != Module1.sCountry || correctPath != Module1.sCorrectSongPath)
             {
                 Module1.cls.GuidIdPath = Module1.sCountry;
-                Module1.sCorrectSongPath = GetValue(() => correctSongPath.Text);
+                Module1.sCorrectSongPath = correctPath;
                 blRfesh = true;
             }
 
@@ -318,7 +321,7 @@ namespace SKYWriteSongApp
             {
                 // A return of 2 means duplicate song IDs, and any other value above 1 is an error
                 // described by Module1.cls.Message. Values 0 and 1 fall through as success.
-                int reValue = Module1.cls.InitDBNotUpdate(Module1.sPath, Module1.sTable, Module1.sCountry, GetValue(() => correctSongPath.Text));
+                int reValue = Module1.cls.InitDBNotUpdate(Module1.sPath, Module1.sTable, Module1.sCountry, correctPath);
 
                 if (reValue == 2)
                 {
